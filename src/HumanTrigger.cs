@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Has no fields or methods.
+/// </summary>
+public class HumanTrigger : MonoBehaviour
+{
+
+}
