@@ -40,7 +40,7 @@ public class WallManager : MonoBehaviour {
             GetComponent<AudioSource>().Play();
             hitParticle.Stop();
             hitParticle.Play();
-            if ( currentHit < 5 ) {
+            if ( currentHit < 4 ) {
                 GetComponent<SpriteRenderer>().sprite = wallSprites[currentHit];
                 currentHit++;
             }
@@ -56,7 +56,7 @@ public class WallManager : MonoBehaviour {
             hitParticle.Stop();
             hitParticle.Play();
             couldHit = false;
-            if ( currentHit < 5 ) {
+            if ( currentHit < 4 ) {
                 GetComponent<SpriteRenderer>().sprite = wallSprites[currentHit];
                 currentHit++;
             }
