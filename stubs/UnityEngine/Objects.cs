@@ -33,8 +33,6 @@ namespace UnityEngine
 
         public override int GetHashCode() => System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this);
 
-        public override string ToString() => name;
-
         public static T Instantiate<T>(T original) where T : Object => Clone(original, null, false, default, default);
 
         public static T Instantiate<T>(T original, Transform parent) where T : Object => Clone(original, parent, false, default, default);
@@ -164,8 +162,6 @@ namespace UnityEngine
         public string tag = "Untagged";
         public int layer;
 
-        public GameObject() : this("New Game Object") { }
-
         public GameObject(string name) : this(name, false) { }
 
         // The host asks for a RectTransform as in the engine: new GameObject(name, typeof(RectTransform)).
@@ -179,8 +175,6 @@ namespace UnityEngine
             components.Add(t);
             Host.Register(this);
         }
-
-        public GameObject gameObject => this;
 
         public Transform transform => (Transform)components[0];
 
@@ -325,7 +319,7 @@ namespace UnityEngine
         public Quaternion localRotation = Quaternion.identity;
         public Vector3 localScale = Vector3.one;
 
-        public Transform parent { get => parentTransform; set => SetParent(value, true); }
+        public Transform parent => parentTransform;
 
         public int childCount => children.Count;
 

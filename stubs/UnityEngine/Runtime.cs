@@ -31,7 +31,7 @@ namespace UnityEngine
         }
     }
 
-    public enum KeyCode { None, Space, Escape }
+    public enum KeyCode { Escape }
 
     public static class Input
     {
@@ -94,7 +94,7 @@ namespace UnityEngine
     {
         static readonly Dictionary<string, int> ints = new Dictionary<string, int>();
 
-        public static int GetInt(string key, int defaultValue = 0) => ints.TryGetValue(key, out int v) ? v : defaultValue;
+        public static int GetInt(string key) => ints.TryGetValue(key, out int v) ? v : 0;
 
         public static void SetInt(string key, int value) => ints[key] = value;
 
@@ -126,13 +126,12 @@ namespace UnityEngine
         internal object wait;
         internal double resumeAt;
         internal bool stopped;
-        internal bool finished;
     }
 }
 
 namespace UnityEngine.SceneManagement
 {
-    public enum LoadSceneMode { Single, Additive }
+    public enum LoadSceneMode { Single }
 
     public static class SceneManager
     {

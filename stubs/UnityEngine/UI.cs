@@ -47,8 +47,6 @@ namespace UnityEngine.Events
 
         public void AddListener(UnityAction<T0> call) => calls.Add(call);
 
-        public void RemoveListener(UnityAction<T0> call) => calls.RemoveAll(c => c == call);
-
         public void Invoke(T0 arg0)
         {
             foreach (UnityAction<T0> call in calls.ToArray())
@@ -95,24 +93,22 @@ namespace UnityEngine.EventSystems
         public Camera pressEventCamera;
     }
 
-    public interface IEventSystemHandler { }
-
-    public interface IPointerDownHandler : IEventSystemHandler
+    public interface IPointerDownHandler
     {
         void OnPointerDown(PointerEventData eventData);
     }
 
-    public interface IPointerUpHandler : IEventSystemHandler
+    public interface IPointerUpHandler
     {
         void OnPointerUp(PointerEventData eventData);
     }
 
-    public interface IDragHandler : IEventSystemHandler
+    public interface IDragHandler
     {
         void OnDrag(PointerEventData eventData);
     }
 
-    public enum EventTriggerType { PointerDown, PointerUp, Drag }
+    public enum EventTriggerType { PointerDown, PointerUp }
 
     public class EventTrigger : Behaviour, IPointerDownHandler, IPointerUpHandler
     {
