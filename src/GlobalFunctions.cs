@@ -49,7 +49,6 @@ public class GlobalFunctions : MonoBehaviour
     /// </summary>
     public void SetGoldText(int gold)
     {
-        StopCoroutine("GoldAnimation");
         SerializationData.currentData.gold += gold;
         if (gold == 0)
         {
@@ -57,6 +56,7 @@ public class GlobalFunctions : MonoBehaviour
         }
         else
         {
+            StopCoroutine("GoldAnimation");
             StartCoroutine("GoldAnimation");
         }
     }
@@ -150,17 +150,18 @@ public class GlobalFunctions : MonoBehaviour
         {
             return;
         }
+        AdRequest request = new AdRequest(adsType == 1);
         if (!bannerView.IsLoaded())
         {
-            bannerView.LoadAd(new AdRequest(adsType == 1));
+            bannerView.LoadAd(request);
         }
         if (!interstitial.IsLoaded())
         {
-            interstitial.LoadAd(new AdRequest(adsType == 1));
+            interstitial.LoadAd(request);
         }
         if (!rewarded.IsLoaded())
         {
-            rewarded.LoadAd(new AdRequest(adsType == 1));
+            rewarded.LoadAd(request);
         }
     }
 

@@ -42,7 +42,9 @@ namespace UnityEngine
 
         public static bool GetKeyDown(string name) => keys.Contains(name);
 
-        public static bool GetKeyDown(KeyCode key) => keys.Contains(key.ToString().ToLowerInvariant());
+        public static bool GetKeyDown(KeyCode key) => keys.Contains(Name(key));
+
+        internal static string Name(KeyCode key) => key.ToString().ToLowerInvariant();
 
         public static bool GetMouseButtonDown(int button) => button == 0 && mouseHeld && !mouseWasHeld;
 
