@@ -308,15 +308,17 @@ public static class Scenes
         return panel.gameObject;
     }
 
-    // Rect transforms 5, 7 and 9 are the star slots; texts: title, gold, then the button labels.
+    // Rect transforms 5, 6 and 7 are the star slots, side by side: each star added into a slot
+    // moves the later slots one on; texts: title, gold, then the button labels.
     static GameObject WinPanel(Transform parent)
     {
         RectTransform panel = UI("WinPanel", parent);
         Label(panel, "Title");
         Label(panel, "Gold");
         RectTransform stars = UI("Stars", panel);
+        UI("Star Back", stars);
         for (int i = 0; i < 3; i++)
-            UI("Slot", UI("Star Back " + i, stars));
+            UI("Slot " + i, stars);
         foreach (string button in new[] { "Exit", "Restart", "Next Level" })
             MakeButton(button, panel);
         return panel.gameObject;

@@ -113,6 +113,7 @@ public class TutorialManager : MonoBehaviour
             tutorialOn = false;
 
             helicopterJoystick.enabled = true;
+            cameraButton.enabled = true;
             loadButton.enabled = true;
             tutorialButton.enabled = true;
             tipButton.enabled = true;

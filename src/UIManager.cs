@@ -78,6 +78,7 @@ public class UIManager : MonoBehaviour {
 
         globalFunctions.CheckAndLoadAds();
         tipButton.SetActive(false);
+        CancelInvoke("InstantiateLosePanel");
         gameLose = false;
         gameWin = false;
         gameRun = false;

@@ -50,6 +50,7 @@ public class VehicleManager : MonoBehaviour
         vehicleGear = 0;
         vehicleActive = false;
         jeepTriggers.Clear();
+        StopCoroutine("ShipRun");
         if ( type != 5 ) {
             secondArrowImage.enabled = false;
         }

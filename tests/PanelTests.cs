@@ -39,7 +39,8 @@ public class PanelTests
         Assert.Equal(1325, save.gold);
         Assert.False(Scenes.uiManager.timeCounter.enabled);
         Play.Seconds(2.5f);
-        Assert.Equal(3, Play.Panel("WinPanel").GetComponentsInChildren<Transform>().Count(t => t.name == "Win Star(Clone)"));
+        Transform[] slots = Play.Panel("WinPanel").GetComponentsInChildren<Transform>().Where(t => t.name == "Win Star(Clone)").Select(t => t.parent).ToArray();
+        Assert.Equal(new[] { "Slot 0", "Slot 1", "Slot 2" }, slots.Select(t => t.name));
         Assert.Equal("1325", Scenes.uiManager.goldText.text);
     }
 
@@ -146,7 +147,7 @@ public class PanelTests
     }
 
     [Fact]
-    public void Restart_from_the_lose_panel_rebuilds_the_level_in_place()
+    public void Restart_rebuilds_the_level_in_place_and_leaves_nothing_of_the_old_run_running()
     {
         SerializationData save = Play.Level(5);
         GameObject items = Scenes.itemsManager.currentItems;
@@ -168,6 +169,25 @@ public class PanelTests
         Play.Seconds(0.3f);
         Assert.Null(Play.Panel("LosePanel"));
         Assert.Null(Play.Panel("LoadingPanel"));
+
+        Scenes.uiManager.PreGameOver();
+        Host.Click(Scenes.pauseButton);
+        Host.Click(Play.PanelButton("PausePanel", 1));
+        Play.Seconds(1.1f);
+        Assert.Null(Play.Panel("LosePanel"));
+
+        Play.Level(16);
+        StartLevel();
+        Play.Seconds(0.5f);
+        Host.Click(Scenes.pauseButton);
+        Host.Click(Play.PanelButton("PausePanel", 1));
+        Host.Frame();
+        Vector3 moored = Play.Vehicle.transform.position;
+        Play.Seconds(1);
+        Assert.Equal(moored, Play.Vehicle.transform.position);
+        StartLevel();
+        Play.Seconds(1);
+        Assert.InRange(Play.Vehicle.GetComponent<Rigidbody2D>().velocity.x, 0.9f, 1.1f);
     }
 
     [Fact]
@@ -294,9 +314,22 @@ public class PanelTests
         Assert.Null(Child(Scenes.canvas, "Slide Tip(Clone)"));
         Assert.False(Scenes.cameraController.tutorialUse);
 
+        Host.Click(Scenes.tutorialButton);
+        Host.Click(tutorial.tutorialPanel.GetComponentsInChildren<Button>()[0]);
+        Host.Click(Scenes.cameraButton);
+        Host.Mouse(new Vector3(640, 360, 0), true);
+        Host.Frame();
+        Host.Mouse(new Vector3(640, 360, 0), false);
+        Host.Frame();
+        Host.Click(Scenes.cameraButton);
+        Host.Click(Scenes.pauseButton);
+        Host.Click(Play.PanelButton("PausePanel", 1));
+        Host.Frame();
+        Assert.True(Scenes.cameraButton.enabled);
         Host.Click(Scenes.cameraButton);
         Host.Frame();
         Assert.Null(Child(Scenes.canvas, "Slide Tip(Clone)"));
+        Assert.True(Scenes.cameraController.floatingCameraMode);
     }
 
     [Fact]
