@@ -15,6 +15,22 @@ public class PanelTests
         Host.Frame();
     }
 
+    /// <summary>Restart from the pause panel.</summary>
+    static void Restart()
+    {
+        Host.Click(Scenes.pauseButton);
+        Host.Click(Play.PanelButton("PausePanel", 1));
+    }
+
+    /// <summary>A press and release over the screen, which ends the tutorial's slide step.</summary>
+    static void Slide()
+    {
+        Host.Mouse(new Vector3(640, 360, 0), true);
+        Host.Frame();
+        Host.Mouse(new Vector3(640, 360, 0), false);
+        Host.Frame();
+    }
+
     static string WinGold => Play.Panel("WinPanel").GetComponentsInChildren<Text>()[1].text;
 
     static GameObject Child(Transform parent, string name)
@@ -171,16 +187,14 @@ public class PanelTests
         Assert.Null(Play.Panel("LoadingPanel"));
 
         Scenes.uiManager.PreGameOver();
-        Host.Click(Scenes.pauseButton);
-        Host.Click(Play.PanelButton("PausePanel", 1));
+        Restart();
         Play.Seconds(1.1f);
         Assert.Null(Play.Panel("LosePanel"));
 
         Play.Level(16);
         StartLevel();
         Play.Seconds(0.5f);
-        Host.Click(Scenes.pauseButton);
-        Host.Click(Play.PanelButton("PausePanel", 1));
+        Restart();
         Host.Frame();
         Vector3 moored = Play.Vehicle.transform.position;
         Play.Seconds(1);
@@ -222,8 +236,7 @@ public class PanelTests
         SerializationData save = Play.Level(1, edit: s => s.showTips[0] = false);
         Assert.True(save.showTips[0]);
         Host.Click(Play.PanelButton("TipPanel 0", 0));
-        Host.Click(Scenes.pauseButton);
-        Host.Click(Play.PanelButton("PausePanel", 1));
+        Restart();
         Host.Frame();
         Assert.Null(Play.Panel("TipPanel"));
         Assert.True(Scenes.tipButton.gameObject.activeSelf);
@@ -249,10 +262,7 @@ public class PanelTests
         Host.Click(Scenes.cameraButton);
         Host.Frame();
         Assert.NotNull(Child(Scenes.canvas, "Slide Tip(Clone)"));
-        Host.Mouse(new Vector3(640, 360, 0), true);
-        Host.Frame();
-        Host.Mouse(new Vector3(640, 360, 0), false);
-        Host.Frame();
+        Slide();
         Assert.Null(Child(Scenes.canvas, "Slide Tip(Clone)"));
         Host.Click(Scenes.cameraButton);
         Host.Frame();
@@ -307,8 +317,7 @@ public class PanelTests
         Host.Click(Scenes.tutorialButton);
         Host.Click(tutorial.tutorialPanel.GetComponentsInChildren<Button>()[0]);
         Host.Click(Scenes.cameraButton);
-        Host.Click(Scenes.pauseButton);
-        Host.Click(Play.PanelButton("PausePanel", 1));
+        Restart();
         Host.Frame();
         Assert.True(Scenes.joystick.enabled && Scenes.loadButton.enabled && Scenes.tipButton.enabled && Scenes.tutorialButton.enabled);
         Assert.Null(Child(Scenes.canvas, "Slide Tip(Clone)"));
@@ -317,13 +326,9 @@ public class PanelTests
         Host.Click(Scenes.tutorialButton);
         Host.Click(tutorial.tutorialPanel.GetComponentsInChildren<Button>()[0]);
         Host.Click(Scenes.cameraButton);
-        Host.Mouse(new Vector3(640, 360, 0), true);
-        Host.Frame();
-        Host.Mouse(new Vector3(640, 360, 0), false);
-        Host.Frame();
+        Slide();
         Host.Click(Scenes.cameraButton);
-        Host.Click(Scenes.pauseButton);
-        Host.Click(Play.PanelButton("PausePanel", 1));
+        Restart();
         Host.Frame();
         Assert.True(Scenes.cameraButton.enabled);
         Host.Click(Scenes.cameraButton);
