@@ -185,6 +185,8 @@ public class CameraController: MonoBehaviour
             currentPos = 9;
         }
         slideDirection = slideDirection - lastPoses[currentPos];
+        // The samples are used once, so a release without a drag of its own slides nothing.
+        System.Array.Clear(lastPoses, 0, lastPoses.Length);
 
 
         float slideTime = 1f;

@@ -35,10 +35,13 @@ public class ElectricityTrigger: MonoBehaviour
         if (collider.tag == "Helicopter" && helicopterActivator.lightningOn)
         {
             lightningEnd.position = transform.position;            
-            // A new delayed call is queued every physics step while the helicopter stays with
-            // lightning on, so ObjectExplode can run several times with the same effect.
-            Invoke("ObjectExplode", 0.5f);
-            GetComponent<AudioSource>().Play();
+            // One delayed call at a time while the helicopter stays with lightning on, so the
+            // sound starts once and ObjectExplode runs once.
+            if (!IsInvoking("ObjectExplode"))
+            {
+                Invoke("ObjectExplode", 0.5f);
+                GetComponent<AudioSource>().Play();
+            }
         }
     }
 

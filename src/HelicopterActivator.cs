@@ -175,6 +175,7 @@ public class HelicopterActivator : MonoBehaviour
         helicopterButtons.gameObject.SetActive(true);
 
         loadButtonEnabled = false;
+        renamedTag = false;
         loadButton.sprite = takeLoadSprites[0];
 
         // The rocket helicopter carries a rocket on a joint; the joint is off while connectedBody
@@ -366,7 +367,9 @@ public class HelicopterActivator : MonoBehaviour
                 gameSound.clip = weaponClips[2];
                 gameSound.Play();
             }
-            // Fires every 0.1 s while held, by re-entering this method from BulletShoot.
+            // Fires every 0.1 s while held, by re-entering this method from BulletShoot. A press
+            // while a shot is still pending takes that shot over, so only one chain runs.
+            CancelInvoke("BulletShoot");
             Invoke("BulletShoot", 0.1f);
         }
     }

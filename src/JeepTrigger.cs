@@ -17,8 +17,9 @@ public class JeepTrigger : MonoBehaviour
 
     void OnTriggerEnter2D(Collider2D collider)
     {
-        // active keeps the start one-shot until JeepAttackerTrigger clears it.
-        if (collider.tag == "Vehicle" && !active)
+        // The construction collider stays off after the first start, so the start is one-shot even
+        // after JeepAttackerTrigger clears active.
+        if (collider.tag == "Vehicle" && !active && construction.enabled)
         {
             active = true;
             // Opens the path by disabling the blocking construction and stop colliders.

@@ -124,7 +124,7 @@ public class FlightTests
     }
 
     [Fact]
-    public void Hook_renames_coal_while_carried_and_gives_its_tag_back_on_release()
+    public void Hook_renames_coal_while_carried_and_gives_its_tag_back_on_release_and_a_restart_while_carrying_leaves_the_hook_working()
     {
         Play.Level(63);
         GameObject coal = Play.Place(Scenes.itemsManager.loads[5]);
@@ -134,6 +134,14 @@ public class FlightTests
 
         Host.Click(Scenes.loadButton);
         Assert.Equal("Coal", coal.tag);
+
+        Host.Click(Scenes.loadButton);
+        Play.Touch(Play.Heli.handlerTrigger, coal);
+        Play.Restart();
+        Host.Frame();
+        Host.Click(Scenes.loadButton);
+        Host.Click(Scenes.loadButton);
+        Assert.False(Play.Heli.loadJoint.enabled);
     }
 
     [Theory]
@@ -181,19 +189,27 @@ public class FlightTests
     }
 
     [Fact]
-    public void Helicopter_9_cannon_fires_every_0_1_s_while_held()
+    public void Helicopter_9_cannon_fires_every_0_1_s_while_held_even_when_pressed_again_at_once()
     {
         Play.Level(5, 9);
-        Host.PointerDown(Ability.GetComponent<Button>(), Vector2.zero);
+        Button button = Ability.GetComponent<Button>();
+        Host.PointerDown(button, Vector2.zero);
         Assert.True(Scenes.helicopterActivator.gameSound.isPlaying);
 
         Play.Seconds(0.5f);
         Assert.Equal(5, GameObject.FindGameObjectsWithTag("Bullet").Length);
 
-        Host.PointerUp(Ability.GetComponent<Button>(), Vector2.zero);
+        Host.PointerUp(button, Vector2.zero);
         Assert.False(Scenes.helicopterActivator.gameSound.isPlaying);
         Play.Seconds(0.5f);
         Assert.Equal(6, GameObject.FindGameObjectsWithTag("Bullet").Length);
+
+        Host.PointerDown(button, Vector2.zero);
+        Host.Frame();
+        Host.PointerUp(button, Vector2.zero);
+        Host.PointerDown(button, Vector2.zero);
+        Play.Seconds(0.45f);
+        Assert.Equal(10, GameObject.FindGameObjectsWithTag("Bullet").Length);
     }
 
     [Fact]

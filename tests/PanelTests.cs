@@ -15,13 +15,6 @@ public class PanelTests
         Host.Frame();
     }
 
-    /// <summary>Restart from the pause panel.</summary>
-    static void Restart()
-    {
-        Host.Click(Scenes.pauseButton);
-        Host.Click(Play.PanelButton("PausePanel", 1));
-    }
-
     /// <summary>A press and release over the screen, which ends the tutorial's slide step.</summary>
     static void Slide()
     {
@@ -187,14 +180,14 @@ public class PanelTests
         Assert.Null(Play.Panel("LoadingPanel"));
 
         Scenes.uiManager.PreGameOver();
-        Restart();
+        Play.Restart();
         Play.Seconds(1.1f);
         Assert.Null(Play.Panel("LosePanel"));
 
         Play.Level(16);
         StartLevel();
         Play.Seconds(0.5f);
-        Restart();
+        Play.Restart();
         Host.Frame();
         Vector3 moored = Play.Vehicle.transform.position;
         Play.Seconds(1);
@@ -236,7 +229,7 @@ public class PanelTests
         SerializationData save = Play.Level(1, edit: s => s.showTips[0] = false);
         Assert.True(save.showTips[0]);
         Host.Click(Play.PanelButton("TipPanel 0", 0));
-        Restart();
+        Play.Restart();
         Host.Frame();
         Assert.Null(Play.Panel("TipPanel"));
         Assert.True(Scenes.tipButton.gameObject.activeSelf);
@@ -317,7 +310,7 @@ public class PanelTests
         Host.Click(Scenes.tutorialButton);
         Host.Click(tutorial.tutorialPanel.GetComponentsInChildren<Button>()[0]);
         Host.Click(Scenes.cameraButton);
-        Restart();
+        Play.Restart();
         Host.Frame();
         Assert.True(Scenes.joystick.enabled && Scenes.loadButton.enabled && Scenes.tipButton.enabled && Scenes.tutorialButton.enabled);
         Assert.Null(Child(Scenes.canvas, "Slide Tip(Clone)"));
@@ -328,7 +321,7 @@ public class PanelTests
         Host.Click(Scenes.cameraButton);
         Slide();
         Host.Click(Scenes.cameraButton);
-        Restart();
+        Play.Restart();
         Host.Frame();
         Assert.True(Scenes.cameraButton.enabled);
         Host.Click(Scenes.cameraButton);

@@ -64,6 +64,13 @@ static class Play
 
     public static UnityEngine.UI.Button PanelButton(string panel, int index) => Panel(panel).GetComponentsInChildren<UnityEngine.UI.Button>()[index];
 
+    /// <summary>Restart from the pause panel.</summary>
+    public static void Restart()
+    {
+        Host.Click(Scenes.pauseButton);
+        Host.Click(PanelButton("PausePanel", 1));
+    }
+
     /// <summary>A copy of one of the level prefabs, placed as a level method places it.</summary>
     public static GameObject Place(GameObject prefab, float x = 20, float y = 0) =>
         UnityEngine.Object.Instantiate(prefab, new Vector3(x, y, 0), Quaternion.identity, Scenes.itemsManager.currentItems.transform);

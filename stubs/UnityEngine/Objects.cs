@@ -297,6 +297,8 @@ namespace UnityEngine
 
         public void CancelInvoke(string methodName) => Host.invokes.RemoveAll(i => i.owner == this && i.method == methodName);
 
+        public bool IsInvoking(string methodName) => Host.invokes.Exists(i => i.owner == this && i.method == methodName);
+
         public Coroutine StartCoroutine(IEnumerator routine) => Host.StartRoutine(this, null, routine);
 
         public Coroutine StartCoroutine(string methodName) => Host.StartRoutine(this, methodName, (IEnumerator)Host.Call(this, methodName));
