@@ -2,7 +2,7 @@ using UnityEngine;
 
 public partial class ItemsManager : MonoBehaviour
 {
-    #region LEVELS 18 - 23
+    #region LEVELS 18 - 30
         /// <summary>
         /// Sets the level items - Level 18
         /// 1 shapes
