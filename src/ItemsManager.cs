@@ -327,8 +327,8 @@ public partial class ItemsManager : MonoBehaviour
 		}
 		// terrainNumbers, vehicleNumbers, levelTime, baseGold, levelMaxBorders and itemsPrefabs
 		// are all indexed by currentLevel, so a level index outside their 100 entries throws.
-		int num = terrainNumbers[SerializationData.currentData.currentLevel];
-		parallaxScroll.SetBackgrounds(num);
+		int terrainNumber = terrainNumbers[SerializationData.currentData.currentLevel];
+		parallaxScroll.SetBackgrounds(terrainNumber);
 		currentItems = Object.Instantiate(itemsPrefabs[SerializationData.currentData.currentLevel], base.transform);
 		// Vehicle numbers 0 to 5 index the vehicles array directly. Number 6 means a pair of
 		// vehicles[4] instances placed 11 units apart, and the second one is registered as
@@ -354,26 +354,26 @@ public partial class ItemsManager : MonoBehaviour
 		}
 		vehicleManager.vehicle = currentVehicle;
 		vehicleManager.vehicleSmoke = currentVehicle.GetComponent<VehicleController>().smoke;
-		int num2 = vehicleNumbers[SerializationData.currentData.currentLevel];
+		int vehicleNumber = vehicleNumbers[SerializationData.currentData.currentLevel];
 		// The vehicle number does not map to the same manager type. Numbers 0 to 2 give type 1, 3
 		// gives 3, 4 gives 2, 5 gives 5, and 6 gives 4.
-		if (num2 < 3)
+		if (vehicleNumber < 3)
 		{
 			vehicleManager.type = 1;
 		}
-		else if (num2 == 3)
+		else if (vehicleNumber == 3)
 		{
 			vehicleManager.type = 3;
 		}
-		else if (num2 == 4)
+		else if (vehicleNumber == 4)
 		{
 			vehicleManager.type = 2;
 		}
-		else if (num2 == 5)
+		else if (vehicleNumber == 5)
 		{
 			vehicleManager.type = 5;
 		}
-		else if (num2 == 6)
+		else if (vehicleNumber == 6)
 		{
 			vehicleManager.type = 4;
 		}
@@ -382,35 +382,34 @@ public partial class ItemsManager : MonoBehaviour
 		backgroundRewinder = currentItems.GetComponentInChildren<BackgroundRewinder>();
 		// Terrain 3 is the water variant. It uses the water prefab, shifts the rewinder children,
 		// uses wider piece spacing and sets the water flag instead of grass.
-		if (num != 3)
+		if (terrainNumber != 3)
 		{
 			// The strip count covers the level's right border plus one extra 15-unit step.
 			// Example: a border of 65 gives (65 + 15) / 15 = 5, which is raised to the floor of
 			// 10.
-			int num3 = (int)(levelMaxBorders[SerializationData.currentData.currentLevel] + 15f) / 15;
-			if (num3 < 10)
+			int stripCount = (int)(levelMaxBorders[SerializationData.currentData.currentLevel] + 15f) / 15;
+			if (stripCount < 10)
 			{
-				num3 = 10;
+				stripCount = 10;
 			}
-			float num4 = -20f;
-			for (int i = 0; i < num3; i++)
+			float stripX = -20f;
+			for (int i = 0; i < stripCount; i++)
 			{
 				// Truncating Random.Range(0, 10.9) gives 0 through 10, with 10 slightly less
 				// likely than the rest. A 0 leaves that slot empty, and 1 to 10 pick one of the
 				// ten packages in this terrain's block.
-				int num5 = (int)Random.Range(0f, 10.9f);
-				if (num5 != 0)
+				int packageNumber = (int)Random.Range(0f, 10.9f);
+				if (packageNumber != 0)
 				{
 					// The background packages are stored in blocks of ten per terrain number.
 					// Example: terrain 2 with a roll of 4 uses index 2 * 10 + 3 = 23.
-					Object.Instantiate(backgroundPackages[num * 10 + num5 - 1], new Vector3(num4, 0f, 0f), Quaternion.identity, backgroundRewinder.transform);
+					Object.Instantiate(backgroundPackages[terrainNumber * 10 + packageNumber - 1], new Vector3(stripX, 0f, 0f), Quaternion.identity, backgroundRewinder.transform);
 				}
 				// The pieces are spaced 10 units apart starting at -20. Example: 10 strips cover x
 				// from -20 to 70.
-				num4 += 10f;
+				stripX += 10f;
 			}
-			SpriteRenderer component = Object.Instantiate(grass, currentItems.transform).GetComponent<SpriteRenderer>();
-			component.color = grassColors[num];
+			Object.Instantiate(grass, currentItems.transform).GetComponent<SpriteRenderer>().color = grassColors[terrainNumber];
 			// The flag is created anew as a child of currentItems, so it is destroyed along with
 			// that object on the next call.
 			flag = Object.Instantiate(grassFlag, currentItems.transform);
@@ -419,25 +418,25 @@ public partial class ItemsManager : MonoBehaviour
 		{
 			// Water pieces are parented to the water prefab's fourth child, not to the rewinder.
 			// The prefab must have at least four children.
-			Transform transform = Object.Instantiate(water, currentItems.transform).transform.GetChild(3);
+			Transform waterPieces = Object.Instantiate(water, currentItems.transform).transform.GetChild(3);
 			// The same random offset is applied to every child of the rewinder's first child, so
 			// all of them shift together by up to 100 units to the left.
-			float num6 = Random.Range(-100f, 0f);
+			float backgroundOffset = Random.Range(-100f, 0f);
 			for (int j = 0; j < backgroundRewinder.transform.GetChild(0).childCount; j++)
 			{
-				backgroundRewinder.transform.GetChild(0).GetChild(j).localPosition = new Vector3(num6 + backgroundRewinder.transform.GetChild(0).GetChild(j).localPosition.x, backgroundRewinder.transform.GetChild(0).GetChild(j).localPosition.y, 0f);
+				backgroundRewinder.transform.GetChild(0).GetChild(j).localPosition = new Vector3(backgroundOffset + backgroundRewinder.transform.GetChild(0).GetChild(j).localPosition.x, backgroundRewinder.transform.GetChild(0).GetChild(j).localPosition.y, 0f);
 			}
 			// Eight water pieces 30 units apart start at -25 and end at 185, no matter how long
 			// the level is.
-			float num7 = -25f;
+			float waterPieceX = -25f;
 			for (int k = 0; k < 8; k++)
 			{
-				int num8 = (int)Random.Range(0f, 10.9f);
-				if (num8 != 0)
+				int packageNumber = (int)Random.Range(0f, 10.9f);
+				if (packageNumber != 0)
 				{
-					Object.Instantiate(backgroundPackages[num * 10 + num8 - 1], new Vector3(num7, 0f, 0f), Quaternion.identity, transform);
+					Object.Instantiate(backgroundPackages[terrainNumber * 10 + packageNumber - 1], new Vector3(waterPieceX, 0f, 0f), Quaternion.identity, waterPieces);
 				}
-				num7 += 30f;
+				waterPieceX += 30f;
 			}
 			flag = Object.Instantiate(waterFlag, currentItems.transform);
 		}
