@@ -65,7 +65,7 @@ public class CameraController: MonoBehaviour
 
     public void ChangeMainObject()
     {
-        uiManager.globalFunctions.PlayButtonSound(0);
+        uiManager.globalFunctions.PlayButtonSound(ButtonSounds.general);
         if (!floatingCameraMode)
         {
             floatingCameraMode = true;

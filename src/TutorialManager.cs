@@ -87,7 +87,7 @@ public class TutorialManager : MonoBehaviour
         }
         else
         {
-            uiManager.globalFunctions.PlayButtonSound(0);
+            uiManager.globalFunctions.PlayButtonSound(ButtonSounds.general);
         }
 
         tutorialPanel = Instantiate(tutorialPanelPrefab, mainCanvas);
@@ -170,7 +170,7 @@ public class TutorialManager : MonoBehaviour
     {
         tutorialOn = true;
 
-        uiManager.globalFunctions.PlayButtonSound(0);
+        uiManager.globalFunctions.PlayButtonSound(ButtonSounds.general);
 
         Destroy(tutorialPanel);
 
@@ -191,7 +191,7 @@ public class TutorialManager : MonoBehaviour
 
     public void TutorialNoButton()
     {
-        uiManager.globalFunctions.PlayButtonSound(0);
+        uiManager.globalFunctions.PlayButtonSound(ButtonSounds.general);
 
         Destroy(tutorialPanel);
     }
@@ -400,7 +400,7 @@ public class TutorialManager : MonoBehaviour
     {
         Destroy(currentTrigger);
 
-        uiManager.globalFunctions.PlayButtonSound(0);
+        uiManager.globalFunctions.PlayButtonSound(ButtonSounds.general);
 
         Destroy(tutorialEndPanel);
 
