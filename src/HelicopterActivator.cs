@@ -396,7 +396,7 @@ public class HelicopterActivator : MonoBehaviour
         if (!blockSteer)
         {
             gameSound.PlayOneShot(weaponClips[1]);
-            GameObject bomb = Instantiate(bombPrefab, currentHelicopter.bombSpawn.position, Quaternion.identity);
+            Instantiate(bombPrefab, currentHelicopter.bombSpawn.position, Quaternion.identity);
             cooldownImage.fillAmount = 1;
             coolingDown = true;
             specialAbilityButton.GetComponent<Button>().enabled = false;
