@@ -16,7 +16,7 @@ public class Lift2xLoadTrigger : MonoBehaviour
     public Animator liftRight;
     public Animator liftLeft;
     public Animator liftBase;
-    bool pom;
+    bool changePending;
     void OnTriggerEnter2D(Collider2D collider)
     {
         // Stage 1 only when no stage is up yet and this trigger's own animator is down.
@@ -49,7 +49,7 @@ public class Lift2xLoadTrigger : MonoBehaviour
         else if (collider.tag == "Load")
         {
             up = true;
-            pom = true;
+            changePending = true;
         }
     }
     void OnTriggerExit2D(Collider2D collider)
@@ -84,21 +84,21 @@ public class Lift2xLoadTrigger : MonoBehaviour
         else if (collider.tag == "Load")
         {
             up = false;
-            pom = true;
+            changePending = true;
         }
     }
 
     /// <summary>
-    /// Runs 2 seconds after each move and replays any owed change stored in pom, then schedules
-    /// itself again while changes keep coming.
+    /// Runs 2 seconds after each move and replays any owed change stored in changePending, then
+    /// schedules itself again while changes keep coming.
     /// </summary>
     void InvokedBool()
     {
         used = false;
-        if (!up && !used && pom && !liftUp.GetBool("liftUp2") && GetComponent<Animator>().GetBool("liftUp"))
+        if (!up && !used && changePending && !liftUp.GetBool("liftUp2") && GetComponent<Animator>().GetBool("liftUp"))
         {
             used = true;
-            pom = false;
+            changePending = false;
             liftUp.SetBool("liftUp1", false);
             liftRight.SetBool("liftUp1", false);
             liftLeft.SetBool("liftUp1", false);
@@ -107,10 +107,10 @@ public class Lift2xLoadTrigger : MonoBehaviour
             GetComponent<Animator>().SetBool("liftUp", false);
             Invoke("InvokedBool", 2f);
         }
-        else if (!up && !used && pom && liftUp.GetBool("liftUp2") && GetComponent<Animator>().GetBool("liftUp"))
+        else if (!up && !used && changePending && liftUp.GetBool("liftUp2") && GetComponent<Animator>().GetBool("liftUp"))
         {
             used = true;
-            pom = false;
+            changePending = false;
             liftUp.SetBool("liftUp2", false);
             liftRight.SetBool("liftUp2", false);
             liftLeft.SetBool("liftUp2", false);
@@ -119,9 +119,9 @@ public class Lift2xLoadTrigger : MonoBehaviour
             GetComponent<Animator>().SetBool("liftUp", false);
             Invoke("InvokedBool", 2f);
         }
-        else if (up && !used && pom && !liftUp.GetBool("liftUp1"))
+        else if (up && !used && changePending && !liftUp.GetBool("liftUp1"))
         {
-            pom = false;
+            changePending = false;
             used = true;
             liftUp.SetBool("liftUp1", true);
             liftRight.SetBool("liftUp1", true);
@@ -131,9 +131,9 @@ public class Lift2xLoadTrigger : MonoBehaviour
             GetComponent<Animator>().SetBool("liftUp", true);
             Invoke("InvokedBool", 2f);
         }
-        else if (up && !used && pom && liftUp.GetBool("liftUp1") && !GetComponent<Animator>().GetBool("liftUp"))
+        else if (up && !used && changePending && liftUp.GetBool("liftUp1") && !GetComponent<Animator>().GetBool("liftUp"))
         {
-            pom = false;
+            changePending = false;
             used = true;
             liftUp.SetBool("liftUp2", true);
             liftRight.SetBool("liftUp2", true);

@@ -15,7 +15,7 @@ public class LiftLoadTrigger : MonoBehaviour
     public BoxCollider2D loseTrigger;
     public BoxCollider2D loseTrigger2;
     public Animator spikes;
-    bool pom;
+    bool changePending;
     void OnTriggerEnter2D(Collider2D collider)
     {
         if (collider.tag == "Load" && !used && !up)
@@ -42,7 +42,7 @@ public class LiftLoadTrigger : MonoBehaviour
         else if (collider.tag == "Load")
         {
             up = true;
-            pom = true;
+            changePending = true;
         }
     }
     void OnTriggerExit2D(Collider2D collider)
@@ -72,21 +72,21 @@ public class LiftLoadTrigger : MonoBehaviour
         else if (collider.tag == "Load")
         {
             up = false;
-            pom = true;
+            changePending = true;
         }
     }
 
     /// <summary>
-    /// Same 2-second lockout as the two-stage lift: an owed change in pom is replayed here and
-    /// reschedules itself.
+    /// Same 2-second lockout as the two-stage lift: an owed change in changePending is replayed here
+    /// and reschedules itself.
     /// </summary>
     void InvokedBool()
     {
         used = false;
-        if (!up && !used && pom)
+        if (!up && !used && changePending)
         {
             used = true;
-            pom = false;
+            changePending = false;
             liftUp.SetBool("liftUp", false);
             liftRight.SetBool("liftUp", false);
             liftLeft.SetBool("liftUp", false);
@@ -101,9 +101,9 @@ public class LiftLoadTrigger : MonoBehaviour
             }
             Invoke("InvokedBool", 2f);
         }
-        else if (up && !used && pom)
+        else if (up && !used && changePending)
         {
-            pom = false;
+            changePending = false;
             used = true;
             liftUp.SetBool("liftUp", true);
             liftRight.SetBool("liftUp", true);

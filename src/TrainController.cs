@@ -17,7 +17,7 @@ public class TrainController : MonoBehaviour {
     public bool block;
 
     private VehicleManager vehicleManager;
-    private float pom;
+    private float currentMotorSpeed;
 
     private Button speedUpButton;
     Color buttonPressedColor = new Vector4(0, 0.64f, 0.216f, 1);
@@ -26,7 +26,7 @@ public class TrainController : MonoBehaviour {
     Image secondArrowImage;
 
     /// <summary>
-    /// Must run before FixedUpdate, which uses the button, wheels and pom set here.
+    /// Must run before FixedUpdate, which uses the button, wheels and currentMotorSpeed set here.
     /// </summary>
     public void SetParameters(VehicleManager vehicleMan) {
         TrainControllerScript = GetComponent<TrainController>();
@@ -53,7 +53,7 @@ public class TrainController : MonoBehaviour {
             stripes[i].enabled = false;
         }
 
-        pom = vehicleManager.groundVelocities[vehicleGear];
+        currentMotorSpeed = vehicleManager.groundVelocities[vehicleGear];
     }
 
     void FixedUpdate () {
@@ -71,9 +71,9 @@ public class TrainController : MonoBehaviour {
                 stripes[currentStrip - 1].enabled = true;
             }
             counter += Time.deltaTime;
-            // The -150 / pom interval is only positive when the motor speed is negative; for pom =
-            // -300 one fuel unit is used every 0.5 seconds.
-            if (counter > -150f/pom) {
+            // The -150 / currentMotorSpeed interval is only positive when the motor speed is
+            // negative; for currentMotorSpeed = -300 one fuel unit is used every 0.5 seconds.
+            if (counter > -150f/currentMotorSpeed) {
                 fuel -= 1;
                 counter = 0;
             }
@@ -123,7 +123,7 @@ public class TrainController : MonoBehaviour {
         }
 
         // Updates the fuel interval to match the new speed.
-        pom = motor.motorSpeed;
+        currentMotorSpeed = motor.motorSpeed;
 
         for (int i = 0; i < 3; i++) {
             GetComponents<WheelJoint2D>()[i].motor = motor;
