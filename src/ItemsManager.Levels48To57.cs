@@ -22,22 +22,22 @@ public partial class ItemsManager : MonoBehaviour
         Instantiate(loads[2], new Vector3(70.1f, 3.6f, 0), Quaternion.identity, currentItems.transform);
         Instantiate(loads[2], new Vector3(128.8f, 3.6f, 0), Quaternion.identity, currentItems.transform);
         Instantiate(constructions[6], new Vector3(32.89f, 1.43f, 0), Quaternion.identity, currentItems.transform);
-        GameObject roller3 = Instantiate(constructions[6], new Vector3(74.94f, 1.43f, 0), Quaternion.identity, currentItems.transform);
+        GameObject roller = Instantiate(constructions[6], new Vector3(74.94f, 1.43f, 0), Quaternion.identity, currentItems.transform);
         // A localScale of (-1, 1, 1) mirrors the roller and all its children along x, so its
         // LoseTrigger's local offset is mirrored too.
-        roller3.transform.localScale = new Vector3(-1, 1, 1);
+        roller.transform.localScale = new Vector3(-1, 1, 1);
         // GetComponentInChildren returns the first LoseTrigger found, which may be the one on this
         // object itself, and it throws NullReferenceException if the prefab has none. Only the
         // flipped rollers arm their trigger here. The other copies of constructions[6] keep
         // whatever value the prefab sets.
-        roller3.GetComponentInChildren<LoseTrigger>().activated = true;
+        roller.GetComponentInChildren<LoseTrigger>().activated = true;
         Instantiate(constructions[6], new Vector3(77.06f, 1.43f, 0), Quaternion.identity, currentItems.transform);
         Instantiate(constructions[6], new Vector3(95.97f, 1.43f, 0), Quaternion.identity, currentItems.transform);
-        // roller3 is reused for the second flipped roller. The first one stays in the scene under
+        // roller is reused for the second flipped roller. The first one stays in the scene under
         // currentItems and only loses this reference.
-        roller3 = Instantiate(constructions[6], new Vector3(133.77f, 1.43f, 0), Quaternion.identity, currentItems.transform);
-        roller3.transform.localScale = new Vector3(-1, 1, 1);
-        roller3.GetComponentInChildren<LoseTrigger>().activated = true;
+        roller = Instantiate(constructions[6], new Vector3(133.77f, 1.43f, 0), Quaternion.identity, currentItems.transform);
+        roller.transform.localScale = new Vector3(-1, 1, 1);
+        roller.GetComponentInChildren<LoseTrigger>().activated = true;
         Instantiate(constructions[6], new Vector3(135.89f, 1.43f, 0), Quaternion.identity, currentItems.transform);
         // Levels 48 to 50 move the flag object itself in world space. From level 51 on, only its
         // first child is moved, in local space relative to the flag, so those values mean nothing
@@ -65,10 +65,10 @@ public partial class ItemsManager : MonoBehaviour
         Instantiate(loads[1], new Vector3(125.9f, 3.9f, 0), Quaternion.identity, currentItems.transform);
         Instantiate(constructions[1], new Vector3(66.24f, 6.21f, 0), Quaternion.identity, currentItems.transform);
         Instantiate(constructions[1], new Vector3(83.72f, 6.88f, 0), Quaternion.identity, currentItems.transform);
-        GameObject roller3 = Instantiate(constructions[2], new Vector3(121, 3.33f, 0), Quaternion.identity, currentItems.transform);
+        GameObject construction = Instantiate(constructions[2], new Vector3(121, 3.33f, 0), Quaternion.identity, currentItems.transform);
         // In level 50 constructions[2] has its LoseTrigger armed, and in level 51 the same prefab
         // is used for its ExplodeTriggers. The prefab therefore carries both kinds of trigger.
-        roller3.GetComponentInChildren<LoseTrigger>().activated = true;
+        construction.GetComponentInChildren<LoseTrigger>().activated = true;
         Instantiate(constructions[16], new Vector3(95.76f, -2.07f, 0), Quaternion.identity, currentItems.transform);
         Instantiate(constructions[19], new Vector3(55.48f, -2.07f, 0), Quaternion.identity, currentItems.transform);
         flag.transform.position = new Vector3(140, -3.12f, 0);
@@ -80,13 +80,13 @@ public partial class ItemsManager : MonoBehaviour
         Instantiate(constructions[11], new Vector3(33.15f, 0.1f, 0), Quaternion.identity, currentItems.transform);
         Instantiate(constructions[11], new Vector3(123.5f, 0.1f, 0), Quaternion.identity, currentItems.transform);
         Instantiate(constructions[11], new Vector3(154, 0.1f, 0), Quaternion.identity, currentItems.transform);
-        GameObject roller3 = Instantiate(constructions[2], new Vector3(100.3f, 3.8f, 0), Quaternion.identity, currentItems.transform);
+        GameObject construction = Instantiate(constructions[2], new Vector3(100.3f, 3.8f, 0), Quaternion.identity, currentItems.transform);
         // GetComponentsInChildren returns the triggers in hierarchy order. This needs at least two
         // ExplodeTrigger components on constructions[2], or the index throws. Both are given type
         // 3, and any further triggers keep their prefab value. Each call walks the hierarchy again
         // and allocates a new array.
-        roller3.GetComponentsInChildren<ExplodeTrigger>()[0].type = 3;
-        roller3.GetComponentsInChildren<ExplodeTrigger>()[1].type = 3;
+        construction.GetComponentsInChildren<ExplodeTrigger>()[0].type = 3;
+        construction.GetComponentsInChildren<ExplodeTrigger>()[1].type = 3;
         Instantiate(constructions[10], new Vector3(105.2f, 4.35f, 0), Quaternion.identity, currentItems.transform);
         // GetChild(0) relies on the flag keeping the marker as its first child. It throws if the
         // flag has no children. The flag root stays wherever earlier code left it, so the marker's
@@ -172,21 +172,21 @@ public partial class ItemsManager : MonoBehaviour
         Instantiate(constructions[11], new Vector3(157.5f, 0.14f, 0), Quaternion.identity, currentItems.transform);
         // In levels 56 and 57 the rollers are moved to y 2.68 and their LoseTrigger is relocated
         // instead of armed. Whether the trigger is active is left to the prefab.
-        GameObject roller2 = Instantiate(constructions[6], new Vector3(32.67f, 2.68f, 0), Quaternion.identity, currentItems.transform);
+        GameObject roller = Instantiate(constructions[6], new Vector3(32.67f, 2.68f, 0), Quaternion.identity, currentItems.transform);
         // This sets the trigger's local position, which the roller's scale affects. With the
         // default scale of 1, (27, -1) puts it 27 units to the right of the roller. For example, a
         // roller at x 32.67 gets its trigger near world x 59.67.
-        roller2.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(27, -1);
-        roller2 = Instantiate(constructions[6], new Vector3(46.26f, 2.68f, 0), Quaternion.identity, currentItems.transform);
-        roller2.transform.localScale = new Vector3(-1, 1, 1);
+        roller.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(27, -1);
+        roller = Instantiate(constructions[6], new Vector3(46.26f, 2.68f, 0), Quaternion.identity, currentItems.transform);
+        roller.transform.localScale = new Vector3(-1, 1, 1);
         // This roller is mirrored, so the local x of -14 becomes +14 in world space. The trigger
         // sits near world x 46.26 + 14 = 60.26, on the same side as the unmirrored rollers'
         // triggers, but closer in.
-        roller2.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(-14, -1);
-        roller2 = Instantiate(constructions[6], new Vector3(62.38f, 2.68f, 0), Quaternion.identity, currentItems.transform);
-        roller2.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(27, -1);
-        roller2 = Instantiate(constructions[6], new Vector3(123.97f, 2.68f, 0), Quaternion.identity, currentItems.transform);
-        roller2.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(27, -1);
+        roller.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(-14, -1);
+        roller = Instantiate(constructions[6], new Vector3(62.38f, 2.68f, 0), Quaternion.identity, currentItems.transform);
+        roller.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(27, -1);
+        roller = Instantiate(constructions[6], new Vector3(123.97f, 2.68f, 0), Quaternion.identity, currentItems.transform);
+        roller.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(27, -1);
         // The constructions[10] pieces come in pairs 1.02 units apart, for example 37.02 and
         // 38.04, beside the roller and load at each station.
         Instantiate(constructions[10], new Vector3(37.02f, 3.24f, 0), Quaternion.identity, currentItems.transform);
@@ -209,10 +209,10 @@ public partial class ItemsManager : MonoBehaviour
         Instantiate(constructions[3], new Vector3(41.8f, -1.93f, 0), Quaternion.identity, currentItems.transform);
         Instantiate(constructions[3], new Vector3(107.7f, -1.93f, 0), Quaternion.identity, currentItems.transform);
         Instantiate(constructions[3], new Vector3(145.5f, -1.93f, 0), Quaternion.identity, currentItems.transform);
-        GameObject roller2 = Instantiate(constructions[6], new Vector3(48.8f, 2.68f, 0), Quaternion.identity, currentItems.transform);
-        roller2.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(27, -1);
-        roller2 = Instantiate(constructions[6], new Vector3(117, 2.68f, 0), Quaternion.identity, currentItems.transform);
-        roller2.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(27, -1);
+        GameObject roller = Instantiate(constructions[6], new Vector3(48.8f, 2.68f, 0), Quaternion.identity, currentItems.transform);
+        roller.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(27, -1);
+        roller = Instantiate(constructions[6], new Vector3(117, 2.68f, 0), Quaternion.identity, currentItems.transform);
+        roller.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(27, -1);
         Instantiate(constructions[11], new Vector3(67.2f, 0.14f, 0), Quaternion.identity, currentItems.transform);
         Instantiate(constructions[11], new Vector3(155.5f, 0.14f, 0), Quaternion.identity, currentItems.transform);
         Instantiate(constructions[10], new Vector3(53.16f, 3.15f, 0), Quaternion.identity, currentItems.transform);

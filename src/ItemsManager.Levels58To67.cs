@@ -20,30 +20,30 @@ public partial class ItemsManager : MonoBehaviour
         // active LoseTrigger it finds. With none, it returns null and the next call throws. For an
         // unflipped trap, a local offset of (27, -1) puts the zone at x 42.33 + 27 = 69.33,
         // provided the prefab root has x scale 1.
-        GameObject tmp = Instantiate(constructions[6], new Vector3(42.33f, 2.81f, 0f), Quaternion.identity, currentItems.transform);
-        tmp.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(27f, -1f, 0f);
+        GameObject roller = Instantiate(constructions[6], new Vector3(42.33f, 2.81f, 0f), Quaternion.identity, currentItems.transform);
+        roller.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(27f, -1f, 0f);
 
-        tmp = Instantiate(constructions[6], new Vector3(59.73f, 2.81f, 0f), Quaternion.identity, currentItems.transform);
+        roller = Instantiate(constructions[6], new Vector3(59.73f, 2.81f, 0f), Quaternion.identity, currentItems.transform);
         // Flipping x scale to -1 mirrors the trap and all its children, so the trap faces the
         // other way.
-        tmp.transform.localScale = new Vector3(-1f, 1f, 1f);
+        roller.transform.localScale = new Vector3(-1f, 1f, 1f);
         // Under the mirrored parent, a local x of -14 lands 14 units to the right in world space:
         // 59.73 + 14 = 73.73. A positive offset here would land the zone on the opposite side.
-        tmp.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(-14f, -1f, 0f);
+        roller.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(-14f, -1f, 0f);
 
-        tmp = Instantiate(constructions[6], new Vector3(79.91f, 2.81f, 0f), Quaternion.identity, currentItems.transform);
-        tmp.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(27f, -1f, 0f);
+        roller = Instantiate(constructions[6], new Vector3(79.91f, 2.81f, 0f), Quaternion.identity, currentItems.transform);
+        roller.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(27f, -1f, 0f);
 
-        tmp = Instantiate(constructions[6], new Vector3(97f, 2.81f, 0f), Quaternion.identity, currentItems.transform);
-        tmp.transform.localScale = new Vector3(-1f, 1f, 1f);
-        tmp.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(-14f, -1f, 0f);
+        roller = Instantiate(constructions[6], new Vector3(97f, 2.81f, 0f), Quaternion.identity, currentItems.transform);
+        roller.transform.localScale = new Vector3(-1f, 1f, 1f);
+        roller.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(-14f, -1f, 0f);
 
-        tmp = Instantiate(constructions[6], new Vector3(126.57f, 2.81f, 0f), Quaternion.identity, currentItems.transform);
-        tmp.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(27f, -1f, 0f);
+        roller = Instantiate(constructions[6], new Vector3(126.57f, 2.81f, 0f), Quaternion.identity, currentItems.transform);
+        roller.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(27f, -1f, 0f);
 
-        tmp = Instantiate(constructions[6], new Vector3(143.67f, 2.81f, 0f), Quaternion.identity, currentItems.transform);
-        tmp.transform.localScale = new Vector3(-1f, 1f, 1f);
-        tmp.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(-14f, -1f, 0f);
+        roller = Instantiate(constructions[6], new Vector3(143.67f, 2.81f, 0f), Quaternion.identity, currentItems.transform);
+        roller.transform.localScale = new Vector3(-1f, 1f, 1f);
+        roller.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(-14f, -1f, 0f);
 
         // Saws come in pairs 1.02 apart that bracket a load on the same x. Here 46.68 and 47.7 sit
         // either side of the load at 47.3, and 1.55 below it (4.9 - 3.35). Moving a load without
@@ -111,29 +111,29 @@ public partial class ItemsManager : MonoBehaviour
         Instantiate(loads[2], new Vector3(138.6f, 4.8f, 0f), Quaternion.identity, currentItems.transform);
 
         //-- arrows --//
-        GameObject temp = Instantiate(constructions[6], new Vector3(32.67f, 2.68f, 0f), Quaternion.identity, currentItems.transform);
-        temp.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(27f, -1f, 0f);
+        GameObject roller = Instantiate(constructions[6], new Vector3(32.67f, 2.68f, 0f), Quaternion.identity, currentItems.transform);
+        roller.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(27f, -1f, 0f);
 
-        temp = Instantiate(constructions[6], new Vector3(46.63f, 2.68f, 0f), Quaternion.identity, currentItems.transform);
-        temp.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(27f, -1f, 0f);
+        roller = Instantiate(constructions[6], new Vector3(46.63f, 2.68f, 0f), Quaternion.identity, currentItems.transform);
+        roller.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(27f, -1f, 0f);
 
-        temp = Instantiate(constructions[6], new Vector3(60.34f, 2.68f, 0f), Quaternion.identity, currentItems.transform);
-        temp.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(27f, -1f, 0f);
+        roller = Instantiate(constructions[6], new Vector3(60.34f, 2.68f, 0f), Quaternion.identity, currentItems.transform);
+        roller.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(27f, -1f, 0f);
 
-        temp = Instantiate(constructions[6], new Vector3(74.39f, 2.68f, 0f), Quaternion.identity, currentItems.transform);
-        temp.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(27f, -1f, 0f);
+        roller = Instantiate(constructions[6], new Vector3(74.39f, 2.68f, 0f), Quaternion.identity, currentItems.transform);
+        roller.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(27f, -1f, 0f);
 
-        temp = Instantiate(constructions[6], new Vector3(88.09f, 2.68f, 0f), Quaternion.identity, currentItems.transform);
-        temp.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(27f, -1f, 0f);
+        roller = Instantiate(constructions[6], new Vector3(88.09f, 2.68f, 0f), Quaternion.identity, currentItems.transform);
+        roller.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(27f, -1f, 0f);
 
-        temp = Instantiate(constructions[6], new Vector3(101.92f, 2.68f, 0f), Quaternion.identity, currentItems.transform);
-        temp.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(27f, -1f, 0f);
+        roller = Instantiate(constructions[6], new Vector3(101.92f, 2.68f, 0f), Quaternion.identity, currentItems.transform);
+        roller.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(27f, -1f, 0f);
 
-        temp = Instantiate(constructions[6], new Vector3(117.94f, 2.68f, 0f), Quaternion.identity, currentItems.transform);
-        temp.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(27f, -1f, 0f);
+        roller = Instantiate(constructions[6], new Vector3(117.94f, 2.68f, 0f), Quaternion.identity, currentItems.transform);
+        roller.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(27f, -1f, 0f);
 
-        temp = Instantiate(constructions[6], new Vector3(133.75f, 2.68f, 0f), Quaternion.identity, currentItems.transform);
-        temp.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(27f, -1f, 0f);
+        roller = Instantiate(constructions[6], new Vector3(133.75f, 2.68f, 0f), Quaternion.identity, currentItems.transform);
+        roller.GetComponentInChildren<LoseTrigger>().transform.localPosition = new Vector3(27f, -1f, 0f);
 
         //-- saws -- //
         Instantiate(constructions[10], new Vector3(37.02f, 3.24f, 0f), Quaternion.identity, currentItems.transform);
